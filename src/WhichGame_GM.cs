@@ -25,8 +25,7 @@ public class WhichGame_GM : MonoBehaviour {
 		// Same 1..3 cycle as the letter exercise, so exactly one of the three choices gets
 		// currentSound.
 		random = Random.Range(1,4);
-		// The sound index is 0..13, but distractors draw 0..14, so index 14 appears only as a
-		// wrong picture.
+		// The sound index is 0..13, one question clip each; the wrong choices draw from the same range.
 		currentSound = Random.Range(0,14); //This loop will be the current loop
 		firstChoice = DrawNumber(firstChoice);
 		secondChoice = DrawNumber(secondChoice);
@@ -48,7 +47,7 @@ public class WhichGame_GM : MonoBehaviour {
 			choice = currentSound;
 		}else
 		{
-			choice = Random.Range(0,15);
+			choice = Random.Range(0,14);
 			choice = Compare(choice);
 		}
 		RandomChange();
