@@ -45,7 +45,7 @@ namespace UnityEngine {
 
 		public T GetComponent<T>() where T : Component => (T)components.Find(c => c is T);
 
-		public static GameObject Find(string name) => Engine.objects.Find(go => go.name == name && go != null);
+		public static GameObject Find(string name) => Array.Find(Engine.Scene, go => go.name == name);
 	}
 
 	public class Component : Object {
