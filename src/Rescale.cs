@@ -15,31 +15,29 @@ public class Rescale : MonoBehaviour {
 		SpriteRenderer sr = GetComponent<SpriteRenderer>();
 
 		// Reset first so that an axis which is not fitted keeps 1, not an older scale.
-		transform.localScale = new Vector3(1, 1, 1);
+		transform.localScale = Vector3.one;
 
 		float width = sr.sprite.bounds.size.x;
 		float height = sr.sprite.bounds.size.y;
 
 		// orthographicSize is half the view height. Example: size 5 at 1920×1080 gives 10 by 17.78
 		// units, so a 4-unit-wide sprite gets an x scale of 4.44.
-		float worldScreenHeight = (float)(Camera.main.orthographicSize * 2.0);
+		float worldScreenHeight = Camera.main.orthographicSize * 2;
 		float worldScreenWidth = worldScreenHeight / Screen.height * Screen.width;
 	
 
 		if (fitToScreenWidth != 0)
 		{
-			Vector2 sca = new Vector2(
+			transform.localScale = new Vector2(
 			worldScreenWidth / width / fitToScreenWidth,
 				transform.localScale.y);
-			transform.localScale = sca; 
 		}
 
 		if (fitToScreenHeight != 0)
 		{
-			Vector2 sca = new Vector2(
+			transform.localScale = new Vector2(
 				transform.localScale.x, 
 				worldScreenHeight / height / fitToScreenHeight);
-			transform.localScale = sca;
 		}
 	}
 }

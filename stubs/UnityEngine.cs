@@ -147,6 +147,7 @@ namespace UnityEngine {
 	public struct Vector3 {
 		public float x, y, z;
 		public static Vector3 zero => new Vector3(0, 0, 0);
+		public static Vector3 one => new Vector3(1, 1, 1);
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 		public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z);
 	}
