@@ -28,16 +28,18 @@ public class Rescale : MonoBehaviour {
 
 		if (fitToScreenWidth != 0)
 		{
-			transform.localScale = new Vector2(
+			transform.localScale = new Vector3(
 			worldScreenWidth / width / fitToScreenWidth,
-				transform.localScale.y);
+				transform.localScale.y,
+				transform.localScale.z);
 		}
 
 		if (fitToScreenHeight != 0)
 		{
-			transform.localScale = new Vector2(
+			transform.localScale = new Vector3(
 				transform.localScale.x, 
-				worldScreenHeight / height / fitToScreenHeight);
+				worldScreenHeight / height / fitToScreenHeight,
+				transform.localScale.z);
 		}
 	}
 }

@@ -42,7 +42,7 @@ public class GameTests {
 		foreach (string scene in new[] { "Menu", "Exercise", "Connect", "WhichGame" }) {
 			Program.Start();
 			if (scene != "Menu") Run("press " + scene, "release");
-			Assert.Contains("Background background RGBA(1.000, 1.000, 1.000, 1.000) (0.00, 0.00, 0.00) (4.44, 3.33, 0.00)", Run("show"));
+			Assert.Contains("Background background RGBA(1.000, 1.000, 1.000, 1.000) (0.00, 0.00, 0.00) (4.44, 3.33, 1.00)", Run("show"));
 		}
 	}
 
